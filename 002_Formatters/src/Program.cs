@@ -26,10 +26,10 @@ namespace Formatters
                 FileStream fs1 = new FileStream("UrunJson.xml", FileMode.Open, FileAccess.Read);
                 // ReadObject does not call the Urun constructor. The fields are filled straight
                 // from the JSON members, so Urun needs no parameterless constructor.
-                Urun xu = (Urun)cs1.ReadObject(fs1);
+                Urun okunanUrun = (Urun)cs1.ReadObject(fs1);
                 // "C2" and DateTime.ToString follow the current culture, so the currency symbol
                 // and date layout differ between machines.
-                Console.WriteLine("Id :{0} Ad:{1} Fiyat:{2} Stok Tarihi:{3}", xu.Id.ToString(), xu.Ad, xu.ListeFiyati.ToString("C2"), xu.StokTarihi.ToString());
+                Console.WriteLine("Id :{0} Ad:{1} Fiyat:{2} Stok Tarihi:{3}", okunanUrun.Id.ToString(), okunanUrun.Ad, okunanUrun.ListeFiyati.ToString("C2"), okunanUrun.StokTarihi.ToString());
                 fs1.Close();
 
             }
@@ -49,11 +49,11 @@ namespace Formatters
             {
                 DataContractJsonSerializer cs1 = new DataContractJsonSerializer(typeof(Urun[]));
                 FileStream fs1 = new FileStream("UrunlerJson.xml", FileMode.Open, FileAccess.Read);
-                Urun[] xu = (Urun[])cs1.ReadObject(fs1);
+                Urun[] okunanUrunler = (Urun[])cs1.ReadObject(fs1);
                 Console.WriteLine("JSON Ürünler");
-                foreach (Urun Tmp in xu)
+                foreach (Urun okunan in okunanUrunler)
                 {
-                    Console.WriteLine("Id :{0} Ad:{1} Fiyat:{2} Stok Tarihi:{3}", Tmp.Id.ToString(), Tmp.Ad, Tmp.ListeFiyati.ToString("C2"), Tmp.StokTarihi.ToString());
+                    Console.WriteLine("Id :{0} Ad:{1} Fiyat:{2} Stok Tarihi:{3}", okunan.Id.ToString(), okunan.Ad, okunan.ListeFiyati.ToString("C2"), okunan.StokTarihi.ToString());
                 }
                 fs1.Close();
 
