@@ -10,8 +10,7 @@ namespace AdventureLib
         {
             // "C2" formats with the current culture's currency symbol and two decimals, so 12.5
             // may print as $12.50.
-            string tekBilgiSatir = string.Format("{0} {1} {2}",urn.Id.ToString(),urn.Ad,urn.Fiyat.ToString("C2"));
-            Console.WriteLine(tekBilgiSatir);
+            Console.WriteLine("{0} {1} {2}",urn.Id.ToString(),urn.Ad,urn.Fiyat.ToString("C2"));
             
         }
 
